@@ -1,0 +1,10 @@
+public enum FADE {
+	IN,
+	OUT,
+	NONE
+}
+
+public enum FADETYPE {
+	LINEAR,
+	QUADRATIC
+}

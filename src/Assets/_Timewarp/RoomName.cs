@@ -1,0 +1,10 @@
+public enum RoomName {
+	Garden,
+	Entrance,
+	Living,
+	Kitchen,
+	LandingDn,
+	LandingUp,
+	Toilet,
+	Bedroom
+}
