@@ -112,6 +112,7 @@ public class GameController : MonoBehaviour {
 
 		void WinAge (Age age)
 		{
+				started = false;
 				inventory.Clear ();
 				invIcons.Clear ();
 
