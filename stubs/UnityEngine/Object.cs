@@ -109,7 +109,7 @@ namespace UnityEngine {
 
 		public T GetComponentInChildren<T> () where T : Component {
 			T found = gameObject.activeInHierarchy ? GetComponent<T> () : null;
-			foreach (GameObject child in Host.objects.ToArray ()) {
+			foreach (GameObject child in Host.objects) {
 				if (found == null && child.transform.parent == transform) {
 					found = child.transform.GetComponentInChildren<T> ();
 				}
