@@ -38,12 +38,14 @@ public class TeenTests : Play {
 	public void CupboardOpensWithTheKnifeToGiveTheKey () {
 		Enter<Cupboard> (Age.Teen, "Cupboard");
 		Reach ();
-		Interact ();
-		Run (1f);
-		Assert.Contains ("Hmmm. Can't open it. Seems to be stuck.", Shown ());
+		Hold ("Interact", 2f);
+		Assert.Equal (new[] { "Hmmm. Can't open it. Seems to be stuck." }, Shown ());
+		Hold ("Interact", 3f);
+		Assert.Empty (Shown ());
 
 		GameController.instance.SendMessage ("PickItem", items.Knife);
-		Run (3f);
+		Load ("Room");
+		Reach ();
 		Interact ();
 		Assert.Equal (new[] { items.Key }, GameController.inventory);
 		Assert.Null (GameObject.Find ("Cupboard"));
@@ -76,15 +78,19 @@ public class TeenTests : Play {
 	public void MakeupNeedsTheMobilesLight () {
 		Enter<Makeup> (Age.Teen, "Makeup");
 		Reach ();
-		Interact ();
-		Run (1f);
-		Assert.Contains ("It's too dark to put makeup on.", Shown ());
+		Hold ("Interact", 2f);
+		Assert.Equal (new[] { "It's too dark to put makeup on." }, Shown ());
+		Hold ("Interact", 3f);
+		Assert.Empty (Shown ());
 
 		GameController.inventory.Add (items.Mobile);
-		Run (3f);
+		Load ("Room");
+		Reach ();
 		Interact ();
 		Assert.True (GameController.hasMakeup);
 		Assert.Null (GameObject.Find ("Makeup"));
+		Run (1f);
+		Assert.Equal (new[] { "This is the best you can do with makeup in this poor light." }, Shown ());
 	}
 
 	[Fact]

@@ -13,6 +13,8 @@ public class Cupboard : Item {
 			Destroy (gameObject);
 		} 
 		else if (!GameController.inventory.Contains (items.Key)) {
+			room.player.SendMessage ("UnsetInteractiveItem");
+			room.SendMessage ("HideObjText");
 			room.SendMessage ("ShowMessage", "Hmmm. Can't open it. Seems to be stuck.");
 		}
 	}
