@@ -10,11 +10,11 @@ public static class Scenes {
 		Camera ();
 		MainMenu menu = new GameObject ("MainMenu").AddComponent<MainMenu> ();
 		menu.music = new AudioClip[4];
-		for (int i = 0; i < 4; i++) {
+		for (int i = 0; i < menu.music.Length; i++) {
 			menu.music [i] = new AudioClip { name = ((Age)i).ToString () };
 		}
 		menu.invImages = new Sprite[12];
-		for (int i = 0; i < 12; i++) {
+		for (int i = 0; i < menu.invImages.Length; i++) {
 			menu.invImages [i] = new Sprite { name = ((items)i).ToString () };
 		}
 		menu.font = new Font { name = "Font" };

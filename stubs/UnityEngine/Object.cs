@@ -76,8 +76,8 @@ namespace UnityEngine {
 			T c = new T ();
 			c.gameObject = this;
 			components.Add (c);
-			if (c is MonoBehaviour) {
-				Host.Call ((MonoBehaviour)(Component)c, "Awake");
+			if (c is MonoBehaviour script) {
+				Host.Call (script, "Awake");
 			}
 			return c;
 		}
